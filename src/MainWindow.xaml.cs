@@ -54,7 +54,7 @@ namespace Teltetia.BulkImageResizer
             try
             {
                 // Window state is applied before position and size. On a first run the stored
-                // defaults are Top 0, Left 0, Height 0 and Width 540.
+                // defaults are Top 0, Left 0, Height 400 and Width 540.
                 if (Properties.Settings.Default.IsMaximised)
                 {
                     WindowState = System.Windows.WindowState.Maximized;

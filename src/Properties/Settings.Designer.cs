@@ -146,7 +146,7 @@ namespace Teltetia.BulkImageResizer.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("400")]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public double Height {
             get {
