@@ -212,24 +212,33 @@ namespace Teltetia.BulkImageResizer
             ShowMessageInStatusBar(Properties.Resources.STATUS_WORKING);
             vbProgress.Visibility = System.Windows.Visibility.Visible;
 
-            // The folder is created before any worker saves into it. Directory.CreateDirectory
-            // also creates missing parent folders.
-            this.CreateDestinationFolderIfNotExist(txtDestinationFolder.Text);
+            try
+            {
+                // The folder is created before any worker saves into it. Directory.CreateDirectory
+                // also creates missing parent folders.
+                this.CreateDestinationFolderIfNotExist(txtDestinationFolder.Text);
 
-            if (rbPercentage.IsChecked.Value == true)
-            {
-                await GenerateThumbs(txtSourceFolder.Text, txtDestinationFolder.Text, postfixToAdd, (int)slPercent.Value); //with percenatge
-            }
-            else
-            {
-                // Percent is passed as 0 here. Because height or width is non-zero, the size
-                // overload is the one used.
-                await GenerateThumbs(txtSourceFolder.Text, txtDestinationFolder.Text, postfixToAdd, 0, height, width); //with height and width 
-            }
+                if (rbPercentage.IsChecked.Value == true)
+                {
+                    await GenerateThumbs(txtSourceFolder.Text, txtDestinationFolder.Text, postfixToAdd, (int)slPercent.Value); //with percenatge
+                }
+                else
+                {
+                    // Percent is passed as 0 here. Because height or width is non-zero, the size
+                    // overload is the one used.
+                    await GenerateThumbs(txtSourceFolder.Text, txtDestinationFolder.Text, postfixToAdd, 0, height, width); //with height and width 
+                }
             
-            // This is reached only after every file has been processed, and it replaces whatever
-            // per-file message was shown last.
-            ShowMessageInStatusBar(Properties.Resources.STATUS_DONE);
+                // This is reached only after every file has been processed, and it replaces whatever
+                // per-file message was shown last.
+                ShowMessageInStatusBar(Properties.Resources.STATUS_DONE);
+            }
+            catch (Exception ex)
+            {
+                // A destination folder that can't be created or a source folder that can't be
+                // read is shown in the status bar instead of Done.
+                ShowMessageInStatusBar(string.Format(Properties.Resources.MSG_EXCEPTION_OCCURED_WHILE, "resizing images", ex.Message));
+            }
             vbProgress.Visibility = System.Windows.Visibility.Hidden;
 
         }
@@ -268,13 +277,13 @@ namespace Teltetia.BulkImageResizer
                     // at least one of them is non-zero.
                     if (_height == 0 && _width == 0)
                     {
-                        // The output name inserts the postfix before the last four characters. For
+                        // The output name inserts the postfix between the name and its extension. For
                         // example, "photo.jpg" with "_out" gives "photo_out.jpg".
-                        result = FileHelper.Instance.SaveResizedImage(_folderPath, fileName, outputFolerPath, fileName.Substring(0, fileName.Length - 4) + _postFixToAdd + fileName.Substring(fileName.Length - 4, 4), _percent);
+                        result = FileHelper.Instance.SaveResizedImage(_folderPath, fileName, outputFolerPath, Path.GetFileNameWithoutExtension(fileName) + _postFixToAdd + Path.GetExtension(fileName), _percent);
                     }
                     else
                     {
-                        result = FileHelper.Instance.SaveResizedImage(_folderPath, fileName, outputFolerPath, fileName.Substring(0, fileName.Length - 4) + _postFixToAdd + fileName.Substring(fileName.Length - 4, 4), _height, _width);
+                        result = FileHelper.Instance.SaveResizedImage(_folderPath, fileName, outputFolerPath, Path.GetFileNameWithoutExtension(fileName) + _postFixToAdd + Path.GetExtension(fileName), _height, _width);
                     }
 
                     // SaveResizedImage reports success with the exact string "ok". Any other value
