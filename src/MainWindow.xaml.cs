@@ -251,7 +251,7 @@ namespace Teltetia.BulkImageResizer
             }
         }
 
-        private async Task GenerateThumbs(string folderPath, string outputFolerPath, string postfixToAdd, int percent, int height = 0, int width = 0)
+        private async Task GenerateThumbs(string folderPath, string outputFolderPath, string postfixToAdd, int percent, int height = 0, int width = 0)
         {
             // Enumeration and resizing run off the UI thread, so the progress bar can animate
             // during the work.
@@ -279,11 +279,11 @@ namespace Teltetia.BulkImageResizer
                     {
                         // The output name inserts the postfix between the name and its extension. For
                         // example, "photo.jpg" with "_out" gives "photo_out.jpg".
-                        result = FileHelper.Instance.SaveResizedImage(_folderPath, fileName, outputFolerPath, Path.GetFileNameWithoutExtension(fileName) + _postFixToAdd + Path.GetExtension(fileName), _percent);
+                        result = FileHelper.Instance.SaveResizedImage(_folderPath, fileName, outputFolderPath, Path.GetFileNameWithoutExtension(fileName) + _postFixToAdd + Path.GetExtension(fileName), _percent);
                     }
                     else
                     {
-                        result = FileHelper.Instance.SaveResizedImage(_folderPath, fileName, outputFolerPath, Path.GetFileNameWithoutExtension(fileName) + _postFixToAdd + Path.GetExtension(fileName), _height, _width);
+                        result = FileHelper.Instance.SaveResizedImage(_folderPath, fileName, outputFolderPath, Path.GetFileNameWithoutExtension(fileName) + _postFixToAdd + Path.GetExtension(fileName), _height, _width);
                     }
 
                     // SaveResizedImage reports success with the exact string "ok". Any other value
