@@ -260,14 +260,6 @@ namespace Teltetia.BulkImageResizer
                 var files = from fn in Directory.EnumerateFiles(folderPath)
                             select Path.GetFileName(fn);
 
-                // Parameters are copied into locals captured by the parallel lambda.
-                string _folderPath = folderPath;
-                string _postFixToAdd = postfixToAdd;
-                int _percent = percent;
-                int _height = height;
-                int _width = width;
-
-                
                 // Files are processed concurrently, so status messages arrive in no fixed order
                 // and only the last one stays visible.
                 Parallel.ForEach(files, fileName =>
@@ -275,15 +267,15 @@ namespace Teltetia.BulkImageResizer
                     string result;
                     // Both dimensions at 0 selects the percentage overload. Size mode guarantees
                     // at least one of them is non-zero.
-                    if (_height == 0 && _width == 0)
+                    if (height == 0 && width == 0)
                     {
                         // The output name inserts the postfix between the name and its extension. For
                         // example, "photo.jpg" with "_out" gives "photo_out.jpg".
-                        result = FileHelper.Instance.SaveResizedImage(_folderPath, fileName, outputFolderPath, Path.GetFileNameWithoutExtension(fileName) + _postFixToAdd + Path.GetExtension(fileName), _percent);
+                        result = FileHelper.Instance.SaveResizedImage(folderPath, fileName, outputFolderPath, Path.GetFileNameWithoutExtension(fileName) + postfixToAdd + Path.GetExtension(fileName), percent);
                     }
                     else
                     {
-                        result = FileHelper.Instance.SaveResizedImage(_folderPath, fileName, outputFolderPath, Path.GetFileNameWithoutExtension(fileName) + _postFixToAdd + Path.GetExtension(fileName), _height, _width);
+                        result = FileHelper.Instance.SaveResizedImage(folderPath, fileName, outputFolderPath, Path.GetFileNameWithoutExtension(fileName) + postfixToAdd + Path.GetExtension(fileName), height, width);
                     }
 
                     // SaveResizedImage reports success with the exact string "ok". Any other value
