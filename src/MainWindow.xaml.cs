@@ -296,10 +296,10 @@ namespace Teltetia.BulkImageResizer
         {
             // Invoke marshals the update to the UI thread, because this method is called from the
             // Parallel.ForEach workers. Each caller blocks until the text is set.
-            this.Dispatcher.Invoke((Action)(() =>
+            this.Dispatcher.Invoke(() =>
             {
                 tbMessage.Text = message;
-            }));
+            });
         }
 
         private void slPercent_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
